@@ -1,0 +1,35 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Counts physics steps spent touching the floor, then shows the failure panel.
+/// </summary>
+public class GameOver : MonoBehaviour {
+
+    int i;
+    public GameObject LevelFailPanel;
+    void Start () {
+		
+	}
+    private void OnCollisionStay(Collision col)
+    {
+        if (col.gameObject.CompareTag("Floor"))
+        {
+            // Needs over 100 floor-contact steps in total; the count is never reset.
+            if(i> 100)
+            {
+                StartCoroutine("LevelFail");
+            }
+            i++;
+        }
+    }
+    IEnumerator LevelFail()
+    {
+        yield return new WaitForSeconds(1);
+        // Freezes physics and scaled timers.
+        Time.timeScale = 0;
+        AdsManager.Instance.ShowHeyzappadd();
+        LevelFailPanel.SetActive(true);
+    }
+}
