@@ -29,8 +29,8 @@ Console.WriteLine($"Instruction: {instruction.InstructImage.sprite.name}");
 foreach (var material in materials)
     Console.WriteLine($"{material.name}: {material.GetTexture("_MainTex").name}");
 
-int steps = 0;
-while (steps < int.Parse(args[2]) && Time.timeScale != 0)
+int steps = 0, contacts = int.Parse(args[2]);
+while (steps < contacts && Time.timeScale != 0)
 {
     gameOver.SendMessage("OnCollisionStay", touched);
     steps++;
