@@ -16,8 +16,8 @@ public class GameOver : MonoBehaviour {
     {
         if (col.gameObject.CompareTag("Floor"))
         {
-            // Needs over 100 floor-contact steps in total; the count is never reset.
-            if(i> 100)
+            // Fails once, after over 100 floor-contact steps in total; the count is never reset.
+            if(i == 101)
             {
                 StartCoroutine("LevelFail");
             }
