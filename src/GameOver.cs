@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class GameOver : MonoBehaviour {
 
-    int i;
+    int floorContactSteps;
     public GameObject LevelFailPanel;
     void Start () {
 		
@@ -17,11 +17,11 @@ public class GameOver : MonoBehaviour {
         if (col.gameObject.CompareTag("Floor"))
         {
             // Fails once, after over 100 floor-contact steps in total; the count is never reset.
-            if(i == 101)
+            if(floorContactSteps == 101)
             {
                 StartCoroutine("LevelFail");
             }
-            i++;
+            floorContactSteps++;
         }
     }
     IEnumerator LevelFail()
